@@ -271,11 +271,18 @@ namespace ASPNETCrashCourse
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			double StartAmount = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.StartValue.Text);
-			double YieldRate = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.Rate.Text);
-			double Months = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.Duration.Text);
-			double FinalValue = (StartAmount * Math.Exp(YieldRate / 100d * (Months / 12d)));
-			this.Results.Text = "The investment, after " + Microsoft.VisualBasic.CompilerServices.StringType.FromDouble(Months) + " months, will be worth: " + Microsoft.VisualBasic.Strings.FormatCurrency(FinalValue, -1, Microsoft.VisualBasic.TriState.UseDefault, Microsoft.VisualBasic.TriState.UseDefault, Microsoft.VisualBasic.TriState.UseDefault);
+			try
+			{
+				double StartAmount = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.StartValue.Text);
+				double YieldRate = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.Rate.Text);
+				double Months = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.Duration.Text);
+				double FinalValue = (StartAmount * Math.Exp(YieldRate / 100d * (Months / 12d)));
+				this.Results.Text = "The investment, after " + Microsoft.VisualBasic.CompilerServices.StringType.FromDouble(Months) + " months, will be worth: " + Microsoft.VisualBasic.Strings.FormatCurrency(FinalValue, -1, Microsoft.VisualBasic.TriState.UseDefault, Microsoft.VisualBasic.TriState.UseDefault, Microsoft.VisualBasic.TriState.UseDefault);
+			}
+			catch (InvalidCastException)
+			{
+				this.Results.Text = "Please enter a number in each of the three fields.";
+			}
 		}
 		[System.Runtime.CompilerServices.AccessedThroughProperty("Duration")]
 		private System.Web.UI.WebControls.TextBox _Duration;

@@ -48,10 +48,11 @@ namespace ASPNETCrashCourse.Tests
 		}
 
 		[Fact]
-		public async Task WebForm1FailsOnAnEmptyAmount()
+		public async Task WebForm1AsksForNumbersOnAnEmptyAmount()
 		{
 			var response = await PostBack("WebForm1.aspx", new Dictionary<string, string> { ["StartValue"] = "", ["Rate"] = "10", ["Duration"] = "12", ["Button1"] = "Calculate" });
-			Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+			Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+			Assert.Contains("<span id=\"Results\">Please enter a number in each of the three fields.</span>", await response.Content.ReadAsStringAsync());
 		}
 	}
 }
