@@ -276,8 +276,8 @@ namespace ASPNETCrashCourse
 				double StartAmount = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.StartValue.Text);
 				double YieldRate = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.Rate.Text);
 				double Months = Microsoft.VisualBasic.CompilerServices.DoubleType.FromString(this.Duration.Text);
-				double FinalValue = (StartAmount * Math.Exp(YieldRate / 100d * (Months / 12d)));
-				this.Results.Text = "The investment, after " + Microsoft.VisualBasic.CompilerServices.StringType.FromDouble(Months) + " months, will be worth: " + Microsoft.VisualBasic.Strings.FormatCurrency(FinalValue, -1, Microsoft.VisualBasic.TriState.UseDefault, Microsoft.VisualBasic.TriState.UseDefault, Microsoft.VisualBasic.TriState.UseDefault);
+				double FinalValue = StartAmount * Math.Exp(YieldRate / 100d * (Months / 12d));
+				this.Results.Text = "The investment, after " + Microsoft.VisualBasic.CompilerServices.StringType.FromDouble(Months) + " months, will be worth: " + Microsoft.VisualBasic.Strings.FormatCurrency(FinalValue);
 			}
 			catch (InvalidCastException)
 			{
